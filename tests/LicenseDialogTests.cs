@@ -5,11 +5,16 @@ using Xunit;
 
 namespace GarreRix.Tests
 {
-    public class LicenseDialogTests
+    public class LicenseDialogTests : IDisposable
     {
         private static T Find<T>(Form dialog, string name) where T : Control
         {
             return (T)dialog.Controls.Find(name, false)[0];
+        }
+
+        public void Dispose()
+        {
+            Environment.ExitCode = 0;
         }
 
         [Theory]
@@ -58,6 +63,45 @@ namespace GarreRix.Tests
                     at = next;
                 }
             }
+        }
+
+        [Fact]
+        public void AgreeWaitsForTheEndOfTheText()
+        {
+            using (var dialog = new LicenseDialog(0, 1033))
+            {
+                var box = Find<RichTextBox>(dialog, "licenceText");
+                var agree = Find<Button>(dialog, "btnAgree");
+                box.SelectionStart = 0;
+                dialog.Show();
+                Assert.False(agree.Enabled);
+                box.SelectionStart = box.TextLength / 2;
+                box.ScrollToCaret();
+                Assert.False(agree.Enabled);
+                box.SelectionStart = box.TextLength;
+                box.ScrollToCaret();
+                Assert.True(agree.Enabled);
+            }
+        }
+
+        [Fact]
+        public void AgreeExitsWithTwo()
+        {
+            var dialog = new LicenseDialog(0, 1033);
+            dialog.Show();
+            Find<Button>(dialog, "btnAgree").PerformClick();
+            Assert.Equal(2, Environment.ExitCode);
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void DisagreeAndHelpCloseExitWithOne(int mode)
+        {
+            var dialog = new LicenseDialog(mode, 1033);
+            dialog.Show();
+            Find<Button>(dialog, "btnDisagree").PerformClick();
+            Assert.Equal(1, Environment.ExitCode);
         }
     }
 }

@@ -55,13 +55,13 @@ namespace PelriFen
         {
             System.Diagnostics.Debug.WriteLine(nameof(btn_agreeClick));
             isAgree = true;
-            Application.Exit();
+            Close();
         }
 
         private void btn_disagreeClick(object sender, EventArgs e)
         {
             System.Diagnostics.Debug.WriteLine(nameof(btn_disagreeClick));
-            Application.Exit();
+            Close();
         }
 
         private void licenceText_VScroll(object sender, EventArgs e)
