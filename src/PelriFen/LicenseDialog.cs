@@ -125,8 +125,8 @@ namespace PelriFen
             }
 
             this.Text = Resources.DIALOG_TITLEBAR;
-            btnAgree.Visible = (HELP_MODE == iMode) ? false : true;
-            btnAgree.Enabled = (HELP_MODE == iMode) ? true : false;
+            btnAgree.Visible = HELP_MODE != iMode;
+            btnAgree.Enabled = HELP_MODE == iMode;
 
 
             this.Font = new Font("MS UI Gothic", 9);
