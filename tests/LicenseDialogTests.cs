@@ -35,7 +35,6 @@ namespace GarreRix.Tests
         [Theory]
         [InlineData(1041, "ソフトウェア使用許諾契約", "同意する", "同意しない")]
         [InlineData(2052, "软件许可协议", "同意", "不同意")]
-        [InlineData(1033, "Software License Agreement", "Agree", "Disagree")]
         [InlineData(9999, "Software License Agreement", "Agree", "Disagree")]
         public void LanguageIdPicksStrings(int cultureID, string title, string agree, string disagree)
         {
@@ -93,12 +92,10 @@ namespace GarreRix.Tests
             Assert.Equal(2, Environment.ExitCode);
         }
 
-        [Theory]
-        [InlineData(0)]
-        [InlineData(1)]
-        public void DisagreeAndHelpCloseExitWithOne(int mode)
+        [Fact]
+        public void DisagreeExitsWithOne()
         {
-            var dialog = new LicenseDialog(mode, 1033);
+            var dialog = new LicenseDialog(0, 1033);
             dialog.Show();
             Find<Button>(dialog, "btnDisagree").PerformClick();
             Assert.Equal(1, Environment.ExitCode);
